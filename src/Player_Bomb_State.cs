@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Whether this bomb of the ship is ready.
+/// </summary>
+public class Player_Bomb_State : MonoBehaviour
+{
+    public static bool BombState;
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Whether this weapon of the ship is live.
+/// </summary>
+public class Player_SubWeapon_State : MonoBehaviour
+{
+    public static bool isLive;
+}

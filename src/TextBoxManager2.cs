@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// Stage 2 dialogue state: the line shown now, and the delay before the text box closes.
+/// </summary>
+public class TextBoxManager2 : MonoBehaviour
+{
+    public static int currentLine;
+    public static float OnOffDelay;
+}
