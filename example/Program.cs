@@ -40,11 +40,8 @@ GameObject ship = new GameObject("Player");
 ship.tag = "Player";
 ship.transform.position = new Vector3(300, 540, 0);
 ship.AddComponent<Collider2D>().size = new Vector2(60, 60);
-Animator body = ship.AddComponent<Animator>();
-Player_Move move = ship.AddComponent<Player_Move>();
-move._animator_Body1 = body;
-move._animator_Body2 = body;
-move._animator_Body3 = body;
+ship.AddComponent<Animator>();
+ship.AddComponent<Player_Move>();
 
 BossTimer_Common timer = NewText<BossTimer_Common>("BossTimer");
 timer.transform.position = new Vector3(960, 1020, 0);

@@ -94,10 +94,8 @@ public class BossTimer : MonoBehaviour
         if (PlayerPositioning == false)
         {
             MinAlphaValue = 30;
-            // Alpha is a byte: subtracting 9 below 9 wraps round to a high value, and adding 9
-            // above 246 wraps round to a low value, so the clamps only catch values that stay
-            // inside the range.
-            AlphaValue -= 9;
+            // Alpha is a byte, so each step is held within 0 to 255 before the clamp.
+            AlphaValue = (byte)Mathf.Max(AlphaValue - 9, 0);
             if (AlphaValue <= MinAlphaValue)
             {
                 AlphaValue = MinAlphaValue;
@@ -105,7 +103,7 @@ public class BossTimer : MonoBehaviour
         }
         if (PlayerPositioning == true)
         {
-            AlphaValue += 9;
+            AlphaValue = (byte)Mathf.Min(AlphaValue + 9, 255);
             if (AlphaValue >= MaxAlphaValue)
             {
                 AlphaValue = MaxAlphaValue;

@@ -40,7 +40,7 @@ public class Player_Move : MonoBehaviour
     public static float PlayerXvector;
     public static float PlayerYvector;
 
-    void start()
+    void Start()
     {
         if (Icon3.Convert31 == false)
         {

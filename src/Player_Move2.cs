@@ -34,7 +34,7 @@ public class Player_Move2 : MonoBehaviour
     public static float PlayerXvector;
     public static float PlayerYvector;
 
-    void start()
+    void Start()
     {
         _animator = GetComponent<Animator>();
 

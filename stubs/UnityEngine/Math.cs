@@ -136,6 +136,16 @@ namespace UnityEngine
         {
             return (float)System.Math.Atan2(y, x);
         }
+
+        public static int Min(int a, int b)
+        {
+            return System.Math.Min(a, b);
+        }
+
+        public static int Max(int a, int b)
+        {
+            return System.Math.Max(a, b);
+        }
     }
 
     public static class Random

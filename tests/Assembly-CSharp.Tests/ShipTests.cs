@@ -17,7 +17,10 @@ public class ShipTests : SceneTest
         Player_Life_State.ItemFinder = null;
     }
 
-    private static Player_Move AddShip(Animator body)
+    /// <summary>
+    /// The ship with its body animator beside it, which Start fetches for the chosen body.
+    /// </summary>
+    private static Player_Move AddShip()
     {
         Player_Move.MoveBlock = true;
         Player_Move.isLive = true;
@@ -25,9 +28,7 @@ public class ShipTests : SceneTest
         Player_Weapon_State.FireReadyEffectOnOff = false;
         Player_Move ship = Add<Player_Move>("Ship", 960, 540);
         ship.gameObject.AddComponent<Collider2D>().size = new Vector2(10, 10);
-        ship._animator_Body1 = body;
-        ship._animator_Body2 = body;
-        ship._animator_Body3 = body;
+        ship.gameObject.AddComponent<Animator>();
         return ship;
     }
 
@@ -43,8 +44,8 @@ public class ShipTests : SceneTest
     public void ShipMovesWithTheArrowsStaysOnScreenAndFliesRightAfterTheClear()
     {
         Choose(3, 1);
-        Animator body = new GameObject("Body").AddComponent<Animator>();
-        Transform ship = AddShip(body).transform;
+        Transform ship = AddShip().transform;
+        Animator body = ship.GetComponent<Animator>();
         Hold(KeyCode.RightArrow);
         Engine.Run(1);
         Assert.Equal(1210f, ship.position.x, 2);
@@ -75,7 +76,7 @@ public class ShipTests : SceneTest
     [InlineData(KeyCode.RightArrow, -1, 0)]
     public void ObstaclePushesTheShipAgainstTheHeldKeyFor005Seconds(KeyCode key, int x, int y)
     {
-        Transform ship = AddShip(new GameObject("Body").AddComponent<Animator>()).transform;
+        Transform ship = AddShip().transform;
         Hold(key);
         Engine.Step();
         Vector3 start = ship.position;
