@@ -9,12 +9,12 @@ public class StageClearWord : MonoBehaviour
     public int Number = 1;
     public int Stage;
 
-    private Text RemainTime;
+    private Text StageClearText;
 
     // Start is called before the first frame update
     void Start()
     {
-        RemainTime = GetComponent<Text>();
+        StageClearText = GetComponent<Text>();
     }
 
     // Update is called once per frame
@@ -25,15 +25,15 @@ public class StageClearWord : MonoBehaviour
         {
             if (Stage == 1)
             {
-                RemainTime.text = "1장 클리어!";
+                StageClearText.text = "1장 클리어!";
             }
             if (Stage == 2)
             {
-                RemainTime.text = "2장 클리어!";
+                StageClearText.text = "2장 클리어!";
             }
             if (Stage == 3)
             {
-                RemainTime.text = "3장 클리어!";
+                StageClearText.text = "3장 클리어!";
             }
         }
 
@@ -41,15 +41,15 @@ public class StageClearWord : MonoBehaviour
         {
             if (Stage == 1)
             {
-                RemainTime.text = "1章 クリア！";
+                StageClearText.text = "1章 クリア！";
             }
             if (Stage == 2)
             {
-                RemainTime.text = "2章 クリア！";
+                StageClearText.text = "2章 クリア！";
             }
             if (Stage == 3)
             {
-                RemainTime.text = "3章 クリア！";
+                StageClearText.text = "3章 クリア！";
             }
         }
 
@@ -57,15 +57,15 @@ public class StageClearWord : MonoBehaviour
         {
             if (Stage == 1)
             {
-                RemainTime.text = "Stage 1 Clear!";
+                StageClearText.text = "Stage 1 Clear!";
             }
             if (Stage == 2)
             {
-                RemainTime.text = "Stage 2 Clear!";
+                StageClearText.text = "Stage 2 Clear!";
             }
             if (Stage == 3)
             {
-                RemainTime.text = "Stage 3 Clear!";
+                StageClearText.text = "Stage 3 Clear!";
             }
         }
     }
