@@ -57,8 +57,6 @@ public class Player_Move : MonoBehaviour
             _animator_Body3 = GetComponent<Animator>();
         }
 
-        Vector3 pos = this.transform.position;
-
         BoundaryCheck = true;
     }
 

@@ -38,8 +38,6 @@ public class Player_Move2 : MonoBehaviour
     {
         _animator = GetComponent<Animator>();
 
-        Vector3 pos = this.transform.position;
-
         BoundaryCheck = true;
 
         YMoveStop = true;
